@@ -224,6 +224,7 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 				{
 					print("Entered to Level Selection Right");
 					IsSelLevelMoveRight = true;
+					LevelSelMove();
 					count1=1;
 				}
 				}
