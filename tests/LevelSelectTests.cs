@@ -39,7 +39,7 @@ public class LevelSelectTests : ScreenTest
     [InlineData(17, "Level10", "unlock10")]
     public void ATileUnlocksAtItsNumber(int saved, string tile, string texture)
     {
-        PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, saved);
+        if (saved > 0) PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, saved);  // 0: nothing saved yet
         Load("LevelSelect");
         Assert.Equal(texture, TextureOf(tile));
     }
