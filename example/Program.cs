@@ -43,7 +43,10 @@ static class Program
                     break;
                 case "get": Console.WriteLine(rest + " = " + Field(rest).GetValue(null)); break;
                 case "tap": Engine.Tap(Point(rest)); break;
-                case "drag": Engine.Drag(Point(rest.Split(':')[0]), Point(rest.Split(':')[1])); break;
+                case "drag":
+                    var ends = rest.Split(':');
+                    Engine.Drag(Point(ends[0]), Point(ends[1]));
+                    break;
                 case "wait": Engine.Wait((float)To(rest, typeof(float))); break;
                 case "pause": Engine.Pause(true); break;
                 case "resume": Engine.Pause(false); break;

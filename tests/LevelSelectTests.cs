@@ -23,9 +23,9 @@ public class LevelSelectTests : ScreenTest
         Tap("Level1");
         Assert.True(Logged("LoadLevel ballselction"));
 
-        TapAt(1150, 180);  // the next arrow
+        TapAt(new Vector3(1150, 180, 0));  // the next arrow
         Assert.Equal(-35.82f, GameObject.Find("Levels").transform.position.x);
-        TapAt(100, 180);   // the previous arrow
+        TapAt(new Vector3(100, 180, 0));   // the previous arrow
         Assert.Equal(0.5f, GameObject.Find("Levels").transform.position.x);
 
         Tap("Home");

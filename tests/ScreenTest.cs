@@ -29,15 +29,11 @@ public abstract class ScreenTest
         Engine.Frame();
     }
 
-    protected static void Tap(string name)
-    {
-        Engine.Tap(Engine.PointOf(name));
-        Engine.Wait(0.5f);
-    }
+    protected static void Tap(string name) => TapAt(Engine.PointOf(name));
 
-    protected static void TapAt(float x, float y)
+    protected static void TapAt(Vector3 point)
     {
-        Engine.Tap(new Vector3(x, y, 0));
+        Engine.Tap(point);
         Engine.Wait(0.5f);
     }
 
