@@ -102,7 +102,7 @@ public class Levels : MonoBehaviour {
 	private Ray ray  = new Ray();
 
 	private int clickCount;
-	private int totallevels = 8;
+	private int totallevels = 5;
 
 	private float[] num = new float [4];
 	private int [] numbers = new int []{1000,2000,3000,4000,5000,6000,7000,8000,9000,10000,12000,15000,20000};
@@ -382,8 +382,7 @@ public class Levels : MonoBehaviour {
 		// square.
 		if (clickCount < totallevels-1 && GUI.Button (new Rect (Screen.width / 1.15f, Screen.height / 1.45f, Screen.width / 15, Screen.width / 15), string.Empty, next))
 		{
-			// clickCount stops at 5, but only 0 to 4 have a strip position, so a press at 5 moves
-			// nothing.
+			// The arrow hides on the last page (4), so clickCount never passes the last strip position.
 			if (clickCount < 5)
 			{
 				clickCount++;
@@ -409,7 +408,7 @@ public class Levels : MonoBehaviour {
 			}
 		}
 		// The previous arrow shows once clickCount is above 0 and ignores presses while the strip
-		// is exactly at x = 0. Each press steps back one page, so from 5 it goes to 4 (levelPos5).
+		// is exactly at x = 0. Each press steps back one page.
 		if (clickCount > 0 &&	GUI.Button (new Rect (Screen.width / 13.8f, Screen.height / 1.45f, Screen.width / 15, Screen.width / 15), string.Empty, prev)) 
 		
 		{

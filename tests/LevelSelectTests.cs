@@ -27,6 +27,9 @@ public class LevelSelectTests : ScreenTest
         Assert.Equal(-35.82f, GameObject.Find("Levels").transform.position.x);
         TapAt(new Vector3(100, 180, 0));   // the previous arrow
         Assert.Equal(0.5f, GameObject.Find("Levels").transform.position.x);
+        for (int i = 0; i < 5; i++) TapAt(new Vector3(1150, 180, 0));  // the fifth finds no arrow on the last page
+        TapAt(new Vector3(100, 180, 0));
+        Assert.Equal(-111.0924f, GameObject.Find("Levels").transform.position.x);
 
         Tap("Home");
         Assert.True(Logged("LoadLevel Menu"));
