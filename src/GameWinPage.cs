@@ -19,7 +19,7 @@ public class GameWinPage : MonoBehaviour {
 	public Color selectedOverColor;
 	public static int nextlevel;
 	public int unlocklevel;
-	private bool hidegui = false;
+	private bool showgui = false;
 
 	void Awake(){
 		// Near-zero times snap the background transparent and the buttons off-screen, so Start's
@@ -104,7 +104,7 @@ public class GameWinPage : MonoBehaviour {
 
 	void OnGUI ()
 	{
-		if(hidegui)
+		if(showgui)
 		{
 			GUI.Label (new Rect(Screen.width /1.7f, Screen.height / 3.2f, 1000, 1000),GameManager.totalCoin.ToString (), guiStyle);
 			GUI.Label (new Rect(Screen.width / 1.7f, Screen.height / 2.4f, 1000, 1000),GameManager.foundCoin.ToString (), guiStyle);
@@ -116,7 +116,7 @@ public class GameWinPage : MonoBehaviour {
 	IEnumerator wait(){
 		GUI.contentColor=Color.white;
 		yield return new WaitForSeconds (2.0f);
-		// Setting hidegui to true is what makes OnGUI draw the counts, two seconds after Start.
-		hidegui = true;
+		// Setting showgui to true is what makes OnGUI draw the counts, two seconds after Start.
+		showgui = true;
 	}
 }

@@ -150,12 +150,12 @@ public class Levelcom : MonoBehaviour
 		}
 	
 	}
-	bool hidegui= false;
+	bool showgui= false;
 	
 	void OnGUI()
 	{
 		// Stays false until wait() has run for two seconds.
-		if(hidegui)
+		if(showgui)
 		{
 			GUI.Label(new Rect (Screen.width / 1.7f,Screen.height /3.2f,1000,1000),GameManager.totalCoin.ToString(),guiStyle);
 		GUI.Label(new Rect(Screen.width/1.7f,Screen.height/2.4f,1000,1000),GameManager.foundCoin.ToString(),guiStyle);
@@ -168,7 +168,7 @@ public class Levelcom : MonoBehaviour
 	{
 		GUI.contentColor = Color.white;
 		yield return new WaitForSeconds(2);
-		hidegui=true;
+		showgui=true;
 		
 	}
 	
