@@ -12,8 +12,8 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 	public Vector3 Pos1_Level, Pos2_Level, Pos3_Level, Pos4_Level, Pos5_Level, Pos6_Level, Pos7_Level, Pos8_Level,
 		Pos9_Level, Pos10_Level, Pos11_Level, Pos12_Level, Pos13_Level, Pos14_Level, Pos15_Level, Pos16_Level, Pos17_Level;
 
-	Vector2 firstPressPos, PrevoiusPressPos, secondPressPos, currentSwipe;
-	bool start, Is1, Is2, homeBtn_Bool;
+	Vector2 firstPressPos, PreviousPressPos, secondPressPos, currentSwipe;
+	bool start, IsSwipingLeft, IsSwipingRight, homeBtn_Bool;
 	int count, count1;
 	bool IsFireTruckSelection, IsLevelSelection = true;
 	bool IsSelTruckMoveRight, IsSelTruckMoveLeft, IsSelLevelMoveRight, IsSelLevelMoveLeft;

@@ -201,16 +201,16 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 			// becomes the reference for the whole drag.
 			if(count==0)
 			{
-				PrevoiusPressPos=firstPressPos;
+				PreviousPressPos=firstPressPos;
 				count=1;
 			}
 			// The drag must move at least 10 pixels from the press start. Moving left, with x
 			// decreasing, sets the "Right" flags.
-			if(firstPressPos.x <= PrevoiusPressPos.x-10) 
+			if(firstPressPos.x <= PreviousPressPos.x-10) 
 			{
 				Debug.Log ("++");
-				Is1=true;
-				Is2=false;
+				IsSwipingLeft=true;
+				IsSwipingRight=false;
 				// count1 allows only one move per press. Both counters reset on release, so a long
 				// drag cannot step several items.
 				if(count1==0)
@@ -232,11 +232,11 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 			
 			// Moving right, with x increasing, sets the "Left" flags. This uses the same 10-pixel
 			// threshold.
-			if(firstPressPos.x >= PrevoiusPressPos.x+10)
+			if(firstPressPos.x >= PreviousPressPos.x+10)
 			{
 				Debug.Log ("--");
-				Is2=true;
-				Is1=false;
+				IsSwipingRight=true;
+				IsSwipingLeft=false;
 				if(count1==0)
 				{
 				if(IsFireTruckSelection)
@@ -261,8 +261,8 @@ public partial class TruckSelectionGUI : MonoBehaviour {
 		{
 			count=0;
 			count1=0;
-			Is2=false;
-			Is1=false;
+			IsSwipingRight=false;
+			IsSwipingLeft=false;
 			secondPressPos = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
 			
 			// currentSwipe is measured from the last held position, not from where the press
