@@ -102,7 +102,7 @@ public class Levels : MonoBehaviour {
 	private Ray ray  = new Ray();
 
 	private int clickCount;
-	private int totallevels = 5;
+	private int totalpages = 5;
 
 	private float[] num = new float [4];
 	private int [] numbers = new int []{1000,2000,3000,4000,5000,6000,7000,8000,9000,10000,12000,15000,20000};
@@ -380,10 +380,10 @@ public class Levels : MonoBehaviour {
 		// GUI rects use a top-left origin. On a 1280 x 720 screen the next arrow sits at about
 		// (1113, 497) and is about 85 px square; sizing both sides from Screen.width keeps it
 		// square.
-		if (clickCount < totallevels-1 && GUI.Button (new Rect (Screen.width / 1.15f, Screen.height / 1.45f, Screen.width / 15, Screen.width / 15), string.Empty, next))
+		if (clickCount < totalpages-1 && GUI.Button (new Rect (Screen.width / 1.15f, Screen.height / 1.45f, Screen.width / 15, Screen.width / 15), string.Empty, next))
 		{
 			// The arrow hides on the last page (4), so clickCount never passes the last strip position.
-			if (clickCount < 5)
+			if (clickCount < totalpages)
 			{
 				clickCount++;
 			}
